@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns yaw down at 5 degrees per second until 280. If yaw starts at or below 280, the camera
+/// stays still.
+/// </summary>
+public class Animatedcamera7a : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (gameObject.transform.eulerAngles.y > 280)
+        {
+            gameObject.transform.eulerAngles = new Vector3(gameObject.transform.eulerAngles.x, gameObject.transform.eulerAngles.y - 5f * Time.deltaTime, gameObject.transform.eulerAngles.z);
+        }
+    }
+}
