@@ -12,7 +12,8 @@ public class LevelSelectionScript : MonoBehaviour {
 	void Start () {
 		// Unlocks count from level one: a missing "UnlockedLevels" key still clears the first
 		// lock. A stored count above Locks.Length throws.
-		for (int i = 0; i < PlayerPrefs.GetInt ("UnlockedLevels",1); i++) {
+		totalLevelsUnlocked = PlayerPrefs.GetInt ("UnlockedLevels",1);
+		for (int i = 0; i < totalLevelsUnlocked; i++) {
 			Locks[i].SetActive (false);
 		}
 		print ("Total Levels unlocked : " + totalLevelsUnlocked);

@@ -13,7 +13,7 @@ public class checkInScript : MonoBehaviour
 
 	private void Start()
 	{
-		currentLevel = PlayerPrefs.GetInt("CurrentLevel", 1);
+		currentLevel = PlayerPrefs.GetInt("Level", 1);
 		if (currentLevel == 8 || currentLevel == 9)
 		{
 			pickUpStands = 2;
