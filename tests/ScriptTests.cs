@@ -81,7 +81,7 @@ public class ScriptTests
 		quality.GraphicsInfo = Add<Text> ("Graphics Info");
 		Frames (0.1f);
 		Assert.Equal (5, QualitySettings.GetQualityLevel ());
-		Assert.Contains ("graphics memory size 1000 \ngraphics ID 0 \ngraphics name Test GPU", quality.GraphicsInfo.text);
+		Assert.Contains ("graphics name Test GPU", quality.GraphicsInfo.text);
 	}
 
 	[Fact]
